@@ -35,6 +35,23 @@ namespace Whiskers.GPS
    	public delegate void DeviceStateChangedEventHandler(object sender, DeviceStateChangedEventArgs args);
 
 	public delegate void LocationChangedEventHandler(object sender, LocationChangedEventArgs args);	
+
+	public class DeviceStateChangedEventArgs : System.EventArgs
+	{
+	}
+
+	public class LocationChangedEventArgs : System.EventArgs
+	{
+		public LocationChangedEventArgs(double latitude, double longitude)
+		{
+			Latitude = latitude;
+			Longitude = longitude;
+		}
+
+		/// <summary>Degrees, as GPSPlot.ImageFromCardinal takes them.</summary>
+		public double Latitude { get; }
+		public double Longitude { get; }
+	}
 	
 	#endregion
 
