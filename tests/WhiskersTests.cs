@@ -25,6 +25,10 @@ namespace Whiskers.Tests
 			Assert.Equal(Color.Red.ToArgb(), second.GetPixel(269, 44).ToArgb());
 			Assert.Equal(Color.Blue.ToArgb(), second.GetPixel(89, 134).ToArgb());
 			Assert.Equal(0, map.GetPixel(269, 44).ToArgb());
+
+			// A map smaller than its box, with the box away from the origin, still gets its dot.
+			GPSPlot small = new GPSPlot(new PictureBox { Image = new Bitmap(270, 135), Bounds = new Rectangle(90, 0, 360, 180) });
+			Assert.Equal(Color.Red.ToArgb(), ((Bitmap)small.ImageFromCardinal(45, 90, Color.Red)).GetPixel(201, 32).ToArgb());
 		}
 
 		[Fact]

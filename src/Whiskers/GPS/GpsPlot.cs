@@ -20,8 +20,8 @@ namespace Whiskers.GPS
             map = new Bitmap(pictureBox.Image);
             plotGraphics = Graphics.FromImage(map);
 
-            xBoxScaleRatio = map.Width / pictureBox.Bounds.Right;
-            yBoxScaleRatio = map.Height / pictureBox.Bounds.Bottom;
+            xBoxScaleRatio = (double)map.Width / pictureBox.Width;
+            yBoxScaleRatio = (double)map.Height / pictureBox.Height;
         }
 
         public Image ImageFromCardinal(double latitude, double longitude,
@@ -40,11 +40,12 @@ namespace Whiskers.GPS
             int yImage = (int)(map.Height / 2 - map.Height * latitude / 180.0);
 
             // The ellipse box ends at the computed pixel rather than being centred on it.
-            plotGraphics.FillEllipse(new SolidBrush(pointColor),
-                                        (int)(xImage - xBoxScaleRatio),
-                                        (int)(yImage - yBoxScaleRatio),
-                                        (int)xBoxScaleRatio,
-                                        (int)yBoxScaleRatio);
+            using (SolidBrush brush = new SolidBrush(pointColor))
+                plotGraphics.FillEllipse(brush,
+                                            (float)(xImage - xBoxScaleRatio),
+                                            (float)(yImage - yBoxScaleRatio),
+                                            (float)xBoxScaleRatio,
+                                            (float)yBoxScaleRatio);
             
             // The caller gets a copy, so later dots do not change an image already handed out.
             return (Image)(map.Clone());
